@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using System;
 
 
@@ -100,7 +99,7 @@ public class LanguageLoader : MonoBehaviour {
 		UN_KEY_COMMONLANG[54]= 54;
 		UN_KEY_COMMONLANG[55]= 55;
 		UN_KEY_COMMONLANG[56]= 56;
-		UN_KEY_COMMONLANG[56]= 57;
+		UN_KEY_COMMONLANG[57]= 57;
 
 				//English
 		USA[0]= "Play";
@@ -160,7 +159,7 @@ public class LanguageLoader : MonoBehaviour {
 		USA[54]="Play";
 		USA[55] = "Congratulations";
 		USA[56]="Times Up";
-		USA[56]="Previous Episode";
+		USA[57]="Previous Episode";
 
 		Spanish[0]= "Jugar";
 		Spanish[1]= "Salir";
@@ -219,7 +218,7 @@ public class LanguageLoader : MonoBehaviour {
 		Spanish[54]="Jugar";
 		Spanish[55] = "Enhorabuena";
 		Spanish [56] = "Se acabó el tiempo";
-				Spanish[56]="Anterior Episodio";
+				Spanish[57]="Anterior Episodio";
 
 		Portuguese[0]="Jogar"; 
 		Portuguese[1]="Abandonar";
@@ -278,7 +277,7 @@ public class LanguageLoader : MonoBehaviour {
 		Portuguese[54]="Jogar";
 		 Portuguese [55] = "Parabéns";
 		Portuguese [56] = "Tiempo Esgotado";
-				Portuguese[56]="Anterior Episódio";
+				Portuguese[57]="Anterior Episódio";
 
 		SceenKey[0]=1; 
 		SceenKey[1]=1;

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CheckLevelStauts : MonoBehaviour {
+
+	public bool enablemapselection;
+}
