@@ -574,8 +574,8 @@ if(AppCount.LanguageChanged==true ) {
 			UpdateLanguageComplete[i]=true ;
 		}
 		for (int i1= 0 ; i1 < UN_KEY.Length ; i1 ++){
-			PlayerPrefs.SetString( "Dialogterm"+ UN_KEY[i1] ,CH_TEM[i1].ToString());	
-			PlayerPrefs.SetString ("Dialog"+UN_KEY[i1],Spanish_Dialogs[i1]);	
+			PlayerPrefs.SetInt (SceenKey[i1]+"CharGet"+UN_KEY[i1], Character[i1]);	
+			PlayerPrefs.SetString (SceenKey[i1]+"DialogGet"+UN_KEY[i1], Spanish_Dialogs[i1] ?? USA_Dialogs[i1]);	
 		}
 		break ;			
 		
@@ -585,8 +585,8 @@ if(AppCount.LanguageChanged==true ) {
 			UpdateLanguageComplete[i]=true ;
 		}
 		for (int i1= 0 ; i1 < UN_KEY.Length ; i1 ++){
-			PlayerPrefs.SetString( "Dialogterm"+UN_KEY[i1],CH_TEM[i1].ToString());	
-			PlayerPrefs.SetString ("Dialog"+UN_KEY[i1],Portuguese_Dialogs[i1]);
+			PlayerPrefs.SetInt (SceenKey[i1]+"CharGet"+UN_KEY[i1], Character[i1]);	
+			PlayerPrefs.SetString (SceenKey[i1]+"DialogGet"+UN_KEY[i1], Portuguese_Dialogs[i1] ?? USA_Dialogs[i1]);
 			}
 		break ;			
 		

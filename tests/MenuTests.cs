@@ -39,13 +39,16 @@ public class MenuTests : Scene {
 	[Theory]
 	[InlineData(0, 2, "Play")]
 	[InlineData(1, 0, "Play")]
+	[InlineData(1, 2, "Jugar")]
 	[InlineData(1, 3, "Jogar")]
-	public void LanguageLoaderTakesEnglishOnFirstLaunchOrNoneSavedElseTheSavedOne (int launches, int saved, string play) {
+	public void LanguageLoaderTakesEnglishOnFirstLaunchOrNoneSavedElseTheSavedOneWithTheDialogs (int launches, int saved, string play) {
 		PlayerPrefs.SetInt("GLC", launches);
 		PlayerPrefs.SetInt("SelectedLanuuage", saved);
 		Make<LanguageLoader>("Language").IndexSize = 58;
 		Frames(1);
 		Assert.Equal(play, PlayerPrefs.GetString("LANG0"));
+		Assert.StartsWith("The red cape", PlayerPrefs.GetString("1DialogGet0"));
+		Assert.Equal(2, PlayerPrefs.GetInt("4CharGet1"));
 	}
 
 	[Fact]
