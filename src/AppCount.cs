@@ -4,7 +4,7 @@ public class AppCount : MonoBehaviour {
 
 	public static bool GamePass;
 	public static bool PauseGame;
-	public static bool FinishTypeing;
+	public static bool FinishTyping;
 	public static bool LanguageChanged;
 	public static int LanguageSelected;
 	public static int GLC;

@@ -10,7 +10,7 @@ public class LanguageLoader : MonoBehaviour {
 	public static string[] Portuguese ; 
 
 
-	public static int[] SceenKey;
+	public static int[] SceneKey;
 	public static int[] UN_KEY ;
 	public static int[] CH_TEM ;
 	public static int[] Character ;
@@ -33,7 +33,7 @@ public class LanguageLoader : MonoBehaviour {
 
 		UN_KEY = new int[IndexSize];
 		Character = new int[IndexSize];
-		SceenKey = new int[IndexSize];
+		SceneKey = new int[IndexSize];
 		CH_TEM = new int[IndexSize];
 
 		USA_Dialogs = new string[IndexSize];
@@ -279,61 +279,61 @@ public class LanguageLoader : MonoBehaviour {
 		Portuguese [56] = "Tiempo Esgotado";
 				Portuguese[57]="Anterior Episódio";
 
-		SceenKey[0]=1; 
-		SceenKey[1]=1;
-		SceenKey[2]=1;
-		SceenKey[3]=11;
-		SceenKey[4]=11;
-		SceenKey[5]=2;
-		SceenKey[6]=12;
-		SceenKey[7]=12; 
-		SceenKey[8]=12;
-		SceenKey[9]=3;
-		SceenKey[10]=3;
-		SceenKey[11]=13;
-		SceenKey[12]=13;
-		SceenKey[13]=4;
-		SceenKey[14]=4;
-		SceenKey[15]=4;
-		SceenKey[16]=4;
-		SceenKey[17]=4;
-		SceenKey[18]=4;
-		SceenKey[19]=4;
-		SceenKey[20]=4;
-		SceenKey[21]=4;
-		SceenKey[22]=4;
-		SceenKey[23]=4;
-		SceenKey[24]=4;
-		SceenKey[25]=14;
+		SceneKey[0]=1; 
+		SceneKey[1]=1;
+		SceneKey[2]=1;
+		SceneKey[3]=11;
+		SceneKey[4]=11;
+		SceneKey[5]=2;
+		SceneKey[6]=12;
+		SceneKey[7]=12; 
+		SceneKey[8]=12;
+		SceneKey[9]=3;
+		SceneKey[10]=3;
+		SceneKey[11]=13;
+		SceneKey[12]=13;
+		SceneKey[13]=4;
+		SceneKey[14]=4;
+		SceneKey[15]=4;
+		SceneKey[16]=4;
+		SceneKey[17]=4;
+		SceneKey[18]=4;
+		SceneKey[19]=4;
+		SceneKey[20]=4;
+		SceneKey[21]=4;
+		SceneKey[22]=4;
+		SceneKey[23]=4;
+		SceneKey[24]=4;
+		SceneKey[25]=14;
 
-		SceenKey[26]=5;
-		SceenKey[27]=15;
-		SceenKey[28]=15;
-		SceenKey[29]=15;
-		SceenKey[30]=6;
-		SceenKey[31]=16;
-		SceenKey[32]=16;
-		SceenKey[33]=16;
-		SceenKey[34]=7;
-		SceenKey[35]=7;
-		SceenKey[36]=17;
-		SceenKey[37]=17;
-		SceenKey[38]=17;
-		SceenKey[39]=17;
-		SceenKey[40]=8;
-		SceenKey[41]=8;
-		SceenKey[42]=8;
-		SceenKey[43]=8;
-		SceenKey[44]=8;
-		SceenKey[45]=8;
-		SceenKey[46]=8;
-		SceenKey[47]=8;
-		SceenKey[48]=8;
-		SceenKey[49]=8;
-		SceenKey[50]=8;
-		SceenKey[51]=8;
-		SceenKey[52]=18;
-		SceenKey[53]=18;
+		SceneKey[26]=5;
+		SceneKey[27]=15;
+		SceneKey[28]=15;
+		SceneKey[29]=15;
+		SceneKey[30]=6;
+		SceneKey[31]=16;
+		SceneKey[32]=16;
+		SceneKey[33]=16;
+		SceneKey[34]=7;
+		SceneKey[35]=7;
+		SceneKey[36]=17;
+		SceneKey[37]=17;
+		SceneKey[38]=17;
+		SceneKey[39]=17;
+		SceneKey[40]=8;
+		SceneKey[41]=8;
+		SceneKey[42]=8;
+		SceneKey[43]=8;
+		SceneKey[44]=8;
+		SceneKey[45]=8;
+		SceneKey[46]=8;
+		SceneKey[47]=8;
+		SceneKey[48]=8;
+		SceneKey[49]=8;
+		SceneKey[50]=8;
+		SceneKey[51]=8;
+		SceneKey[52]=18;
+		SceneKey[53]=18;
 		
 
 		UN_KEY[0]=0;
@@ -560,11 +560,11 @@ if(AppCount.LanguageChanged==true ) {
 			UpdateLanguageComplete[i]=true ;
 		}
 		for (int i1= 0 ; i1 < UN_KEY.Length ; i1 ++){
-			PlayerPrefs.SetString (SceenKey[i1]+"DialogGet"+UN_KEY[i1], USA_Dialogs[i1]);
-			PlayerPrefs.SetInt (SceenKey[i1]+"CharGet"+UN_KEY[i1], Character[i1]);
+			PlayerPrefs.SetString (SceneKey[i1]+"DialogGet"+UN_KEY[i1], USA_Dialogs[i1]);
+			PlayerPrefs.SetInt (SceneKey[i1]+"CharGet"+UN_KEY[i1], Character[i1]);
 
-			print("Key = "+SceenKey[i1]+"DialogGet"+UN_KEY[i1]) ;
-			print("Char = "+SceenKey[i1]+"CharGet"+UN_KEY[i1]+" <> Rate = "+Character[i1])   ;
+			print("Key = "+SceneKey[i1]+"DialogGet"+UN_KEY[i1]) ;
+			print("Char = "+SceneKey[i1]+"CharGet"+UN_KEY[i1]+" <> Rate = "+Character[i1])   ;
 		}
 		break ;			
 		
@@ -574,8 +574,8 @@ if(AppCount.LanguageChanged==true ) {
 			UpdateLanguageComplete[i]=true ;
 		}
 		for (int i1= 0 ; i1 < UN_KEY.Length ; i1 ++){
-			PlayerPrefs.SetInt (SceenKey[i1]+"CharGet"+UN_KEY[i1], Character[i1]);	
-			PlayerPrefs.SetString (SceenKey[i1]+"DialogGet"+UN_KEY[i1], Spanish_Dialogs[i1] ?? USA_Dialogs[i1]);	
+			PlayerPrefs.SetInt (SceneKey[i1]+"CharGet"+UN_KEY[i1], Character[i1]);	
+			PlayerPrefs.SetString (SceneKey[i1]+"DialogGet"+UN_KEY[i1], Spanish_Dialogs[i1] ?? USA_Dialogs[i1]);	
 		}
 		break ;			
 		
@@ -585,8 +585,8 @@ if(AppCount.LanguageChanged==true ) {
 			UpdateLanguageComplete[i]=true ;
 		}
 		for (int i1= 0 ; i1 < UN_KEY.Length ; i1 ++){
-			PlayerPrefs.SetInt (SceenKey[i1]+"CharGet"+UN_KEY[i1], Character[i1]);	
-			PlayerPrefs.SetString (SceenKey[i1]+"DialogGet"+UN_KEY[i1], Portuguese_Dialogs[i1] ?? USA_Dialogs[i1]);
+			PlayerPrefs.SetInt (SceneKey[i1]+"CharGet"+UN_KEY[i1], Character[i1]);	
+			PlayerPrefs.SetString (SceneKey[i1]+"DialogGet"+UN_KEY[i1], Portuguese_Dialogs[i1] ?? USA_Dialogs[i1]);
 			}
 		break ;			
 		

@@ -87,13 +87,13 @@ public class SkipDialogsLS : MonoBehaviour {
                 counter = counter + 1;
 			}
 		}
-		if (AppCount.FinishTypeing) {
+		if (AppCount.FinishTyping) {
 			if(!checklast)
 			{
 				CounterChangeAction = 1;
 				gameObject.GetComponent<UILabel>().text = PlayerPrefs.GetString("LANG50");
 			}
-            AppCount.FinishTypeing = false;
+            AppCount.FinishTyping = false;
 		}
 	}
 
@@ -103,7 +103,7 @@ public class SkipDialogsLS : MonoBehaviour {
 	}
 	IEnumerator loadnextlevel()
 	{
-		if (AppCount.FinishTypeing) {
+		if (AppCount.FinishTyping) {
 			yield return new WaitForSeconds (0f);
 			Application.LoadLevel (Application.loadedLevel + 1);
 		}

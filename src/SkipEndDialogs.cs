@@ -97,13 +97,13 @@ public class SkipEndDialogs : MonoBehaviour {
 			}
 
 		}
-		if (AppCount.FinishTypeing) {
+		if (AppCount.FinishTyping) {
 			if(!checklast)
 			{
 				CounterChangeAction = 1;
                 gameObject.GetComponent<UILabel>().text = PlayerPrefs.GetString("LANG50");
 			}
-			AppCount.FinishTypeing = false;
+			AppCount.FinishTyping = false;
 		}
 	}
 
@@ -113,7 +113,7 @@ public class SkipEndDialogs : MonoBehaviour {
 	}
 	IEnumerator loadnextlevel()
 	{
-		if (AppCount.FinishTypeing) {
+		if (AppCount.FinishTyping) {
 			yield return new WaitForSeconds (0f);
 			Application.LoadLevel (Application.loadedLevel + 1);
 		}

@@ -87,13 +87,13 @@ public class SkipInGameDialogs : MonoBehaviour {
             }
 
         }
-        if (AppCount.FinishTypeing) {
+        if (AppCount.FinishTyping) {
 			if(!checklast)
 			{
 				CounterChangeAction = 1;
                 gameObject.GetComponent<UILabel>().text = PlayerPrefs.GetString("LANG50");
 			}
-			AppCount.FinishTypeing = false;
+			AppCount.FinishTyping = false;
 		}
 	}
 
@@ -103,7 +103,7 @@ public class SkipInGameDialogs : MonoBehaviour {
 	}
 	IEnumerator loadnextlevel()
 	{
-		if (AppCount.FinishTypeing) {
+		if (AppCount.FinishTyping) {
 			yield return new WaitForSeconds (0f);
 			Application.LoadLevel (Application.loadedLevel + 1);
 		}

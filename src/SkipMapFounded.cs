@@ -81,13 +81,13 @@ public class SkipMapFounded : MonoBehaviour {
 			}
 			
 		}
-		if (AppCount.FinishTypeing) {
+		if (AppCount.FinishTyping) {
 			if(!checklast)
 			{
 				CounterChangeAction = 1;
                 gameObject.GetComponent<UILabel>().text = PlayerPrefs.GetString("LANG50");
 			}
-			AppCount.FinishTypeing = false;
+			AppCount.FinishTyping = false;
 		}
 	}
 	
@@ -97,7 +97,7 @@ public class SkipMapFounded : MonoBehaviour {
 	}
 	IEnumerator loadnextlevel()
 	{
-		if (AppCount.FinishTypeing) {
+		if (AppCount.FinishTyping) {
 			yield return new WaitForSeconds (0f);
 			Application.LoadLevel (Application.loadedLevel + 1);
 		}

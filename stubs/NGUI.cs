@@ -10,7 +10,7 @@ public class UISlider : Component {
 	public float value;
 }
 
-// Types its label's characters at charsPerSecond each frame; once the label is typed out it sets AppCount.FinishTypeing.
+// Types its label's characters at charsPerSecond each frame; once the label is typed out it sets AppCount.FinishTyping.
 public class TypewriterEffect : MonoBehaviour {
 	public int charsPerSecond = 20;
 	public float fadeInTime;
@@ -23,7 +23,7 @@ public class TypewriterEffect : MonoBehaviour {
 		typed += charsPerSecond * Time.deltaTime;
 		if (typed >= GetComponent<UILabel>().text.Length) {
 			finished = true;
-			AppCount.FinishTypeing = true;
+			AppCount.FinishTyping = true;
 		}
 	}
 }

@@ -9,7 +9,7 @@ public abstract class Scene {
 
 	protected Scene () {
 		Engine.Reset();
-		AppCount.FinishTypeing = false;
+		AppCount.FinishTyping = false;
 		AppCount.PauseGame = false;
 	}
 
