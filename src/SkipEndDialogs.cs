@@ -5,7 +5,7 @@ using UnityEngine;
 public class SkipEndDialogs : MonoBehaviour {
 
 	GameObject BarObject;
-    GameObject BotBar;
+    GameObject UiMain;
 	int counter;
 	public int SceneType;
 	bool loadnextlevelonend;
@@ -20,10 +20,9 @@ public class SkipEndDialogs : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         Cam = GameObject.FindWithTag("UiCam").GetComponent<Camera>();
-        BotBar = GameObject.FindWithTag("UiMainGO").gameObject;
+        UiMain = GameObject.FindWithTag("UiMainGO");
 		BarObject = gameObject.transform.parent.gameObject;
-        GameObject _MapSelect = BotBar.gameObject.GetComponent<PlayEndSceneDialog>().Map;
-        MapSelect = _MapSelect;
+        MapSelect = UiMain.GetComponent<PlayEndSceneDialog>().Map;
         MapSelect.SetActive(true);
 		counter = 2;
 		countset = 1;
@@ -70,7 +69,6 @@ public class SkipEndDialogs : MonoBehaviour {
 							BarObject.transform.GetChild (c).gameObject.GetComponent<UILabel> ().text = " ";
 							print(counter.ToString()+" == "+ (i).ToString());
 							gameObject.GetComponent<UILabel>().text = string.Empty;
-							checklast=true;
 							gameObject.GetComponent<Collider2D> ().enabled=false;
 							for(int k=MapSelect.transform.childCount, j=0; j<k; j++)
 							{

@@ -19,7 +19,7 @@ public class SkipInGameDialogs : MonoBehaviour {
     // Use this for initialization
     void Start () {
         Cam = GameObject.FindWithTag("UiCam").GetComponent<Camera>();
-        BotBar = GameObject.FindWithTag("BotBar").gameObject;
+        BotBar = GameObject.FindWithTag("BotBar");
 		BarObject = gameObject.transform.parent.gameObject;
         counter = 2;
         countset = 1;
