@@ -11,7 +11,7 @@ static class Program {
 	}
 
 	static void Main () {
-		// 1. Main menu
+		// Main menu
 		Application.LoadLevel(1);
 		Make<AppCount>("AppCount");
 		Make<LanguageLoader>("Language").IndexSize = 58;
@@ -37,7 +37,7 @@ static class Program {
 		Engine.Frame();
 		Console.WriteLine("Menu in Spanish: \"" + play.text + "\", \"" + options.text + "\"");
 
-		// 2. Map scene: the intro dialog, then a level chosen
+		// Map scene: the intro dialog, then a level chosen
 		Application.LoadLevel(2);
 		Make<Camera>("UiCam").gameObject.tag = "UiCam";
 		PlayEndSceneDialog scene = Make<PlayEndSceneDialog>("UiMain");
